@@ -562,14 +562,10 @@ namespace Marine_Script_Proj
     /// Holds state shared by all forms. blnSuccess is read and changed across the whole command
     /// sequence, and objArrAgentDetails carries the agent record between the methods above.
     /// </summary>
-    internal static class Module1
+    public static partial class Module1
     {
-        public static bool blnSegmentFoundInExitingPnr = false;
-        public static bool blnSuccess = false;
         public static int intCtrERCount = 0;
-        public static int intPaxCount = 0;
         public static bool blnPassSelection = false;
-        public static bool blnManualSelection = false;
         public static bool blnDepArrival = false;
 
        
@@ -582,9 +578,5 @@ namespace Marine_Script_Proj
         public static ArrRemarksDetails arrRemarksDetails = new ArrRemarksDetails();
 
         public static System.Collections.ArrayList objArrPaxDetails = new System.Collections.ArrayList();
-        public static System.Collections.ArrayList objArrFltDetails = new System.Collections.ArrayList();
-        public static System.Collections.ArrayList objArrFltMain = new System.Collections.ArrayList();
-        public static System.Collections.ArrayList objArrAgentDetails = new System.Collections.ArrayList();
-        public static clsCommon objcommon = new clsCommon();
     }
 }

@@ -10,7 +10,7 @@ namespace Marine_Script_Proj
     /// Process-wide shared state for the booking workflow. Each form reads and writes these fields
     /// directly, so what one step leaves behind is what the next step sees.
     /// </summary>
-    public static class Module1
+    public static partial class Module1
     {
         #region Global Declorations
 

@@ -9,10 +9,11 @@ namespace Marine_Script_Proj
         /// Windows Forms and the COM terminal objects need a single-threaded apartment.
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {          
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Module1.Main(args);
             Application.Run(new frmChooseOption());
         }     
     }  

@@ -6,6 +6,34 @@ namespace Marine_Script_Proj
 {
     public class clsCommon
     {
+        public string strerrorfilename = "";
+        public bool ViewpointLogFlag = false;
+        public string strViewPointLogFilePathName = "";
+
+        /// <summary>
+        /// Deletes the request file named on the command line, when it is there.
+        /// </summary>
+        public void DeleteRequestfile(string strFileName)
+        {
+            if (System.IO.File.Exists(strFileName))
+            {
+                System.IO.File.Delete(strFileName);
+            }
+        }
+
+        /// <summary>
+        /// Activates the Viewpoint session object into Module1.oVPType and, when ViewpointLogFlag
+        /// is on, appends a line saying so to strViewPointLogFilePathName.
+        /// </summary>
+        public void OpenViewPointSession()
+        {
+            Module1.oVPType = Microsoft.VisualBasic.Interaction.CreateObject("Viewpoint.ViewpointSrv");
+            if (ViewpointLogFlag)
+            {
+                System.IO.File.AppendAllText(strViewPointLogFilePathName, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " Viewpoint session opened" + Environment.NewLine);
+            }
+        }
+
         public bool DateDay(string day)
         {
             // The pattern is unanchored, so it succeeds if any two-character run matches; "01"

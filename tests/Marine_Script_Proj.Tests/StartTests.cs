@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void SignedInTheMainWindowLoadsAndStaysOpen()
+    {
+        bool visible = false;
+        Screens screens = new Screens().On("frmChooseOption", form => { visible = form.Visible; Console.WriteLine(Application.ExecutablePath); Screens.Click(form, "btnCancel"); });
+        screens.Start();
+        Assert.True(visible);
+        Assert.Equal(new[] { "frmChooseOption" }, screens.Opened);
+        Assert.Empty(screens.Messages);
+        Assert.Contains("<string>*N</string>", File.ReadAllText(screens.WorkAreaFile));
+    }
+
+    [Fact]
+    public void SignedOutTheProgramCloses()
+    {
+        Screens screens = new Screens();
+        Environment.SetEnvironmentVariable("HOSTACCESS_SIGNED_OUT", "1");
+        screens.Start();
+        Assert.Empty(screens.Messages);
+    }
+}
