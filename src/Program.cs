@@ -14,7 +14,20 @@ namespace Marine_Script_Proj
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Module1.Main(args);
-            Application.Run(new frmChooseOption());
+            // Under Mono, Application.Exit called from a screen shown inside another dialog ends
+            // only the inner message loops, so the main loop ends here once every form is closed.
+            ApplicationContext context = new ApplicationContext(new frmChooseOption());
+            EventHandler endWhenAllClosed = delegate
+            {
+                if (Application.OpenForms.Count == 0)
+                {
+                    context.MainForm = null;
+                    Application.ExitThread();
+                }
+            };
+            Application.Idle += endWhenAllClosed;
+            Application.Run(context);
+            Application.Idle -= endWhenAllClosed;
         }     
     }  
 }

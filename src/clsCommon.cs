@@ -218,11 +218,11 @@ namespace Marine_Script_Proj
                 object args = null;
                 string strRetBuffer = "";
 
-                type = System.Type.GetTypeFromProgID("Galileo.PartitionManager");
+                obj = Microsoft.VisualBasic.Interaction.CreateObject("Galileo.PartitionManager");
+                type = obj.GetType();
 
                 if (type != null)
                 {
-                    obj = System.Activator.CreateInstance(type);
                     // take a handle to the partition
                     objPartition = type.InvokeMember("visiblePartition", System.Reflection.BindingFlags.GetProperty, null, obj, null);
 

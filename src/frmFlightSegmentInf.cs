@@ -123,8 +123,8 @@ namespace Marine_Script_Proj
         string[] _strPassingArugments = new string[2];
         string _strQueryResponse = "";
         /// <summary>
-        /// Null when the ProgID is not registered. In that case objViewPointDLL stays null, and the
-        /// InvokeMember call in Load throws into its handler.
+        /// Taken from the activated session object. Null when the ProgID can't be activated, and
+        /// then the InvokeMember call in Load throws into its handler.
         /// </summary>
         Type oVPType;
         #endregion
@@ -138,10 +138,10 @@ namespace Marine_Script_Proj
             {
                 // The terminal service is late-bound through COM, so no compile-time reference to
                 // it is needed.
-                oVPType = Type.GetTypeFromProgID("Viewpoint.ViewpointSrv");
-                if (oVPType != null)
+                objViewPointDLL = Microsoft.VisualBasic.Interaction.CreateObject("Viewpoint.ViewpointSrv");
+                if (objViewPointDLL != null)
                 {
-                    objViewPointDLL = Activator.CreateInstance(oVPType);
+                    oVPType = objViewPointDLL.GetType();
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -39,19 +40,35 @@ class Screens
         return this;
     }
 
+    /// <summary>Every run goes through one UI thread, as Mono's Windows Forms keeps per-thread state.</summary>
+    static readonly BlockingCollection<Action> runs = new BlockingCollection<Action>();
+
+    static Screens()
+    {
+        Thread thread = new Thread(() => { foreach (Action run in runs.GetConsumingEnumerable()) run(); });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
+        thread.Start();
+    }
+
     public void Start(params string[] args)
     {
-        Thread thread = new Thread(() =>
+        Run(() => typeof(Module1).Assembly.EntryPoint.Invoke(null, new object[] { args }));
+    }
+
+    public void Run(Action program)
+    {
+        ManualResetEvent ended = new ManualResetEvent(false);
+        runs.Add(() =>
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += Tick;
             timer.Start();
-            typeof(Module1).Assembly.EntryPoint.Invoke(null, new object[] { args });
+            program();
             timer.Dispose();
+            ended.Set();
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        Assert.True(thread.Join(60000), "the program did not end; screens seen: " + string.Join(", ", Opened));
+        Assert.True(ended.WaitOne(60000), "the program did not end; screens seen: " + string.Join(", ", Opened) + "; messages: " + string.Join(" | ", Messages));
         Assert.True(steps.Count == 0, "steps left for " + string.Join(", ", steps.Select(step => step.Key)));
     }
 
@@ -68,7 +85,8 @@ class Screens
             }
             Opened.Add(form.Name);
         }
-        if (forms.Length > 0 && steps.Count > 0 && forms.Last().Name == steps.Peek().Key && forms.All(form => form.GetType().Name != "MessageBoxForm"))
+        if (forms.Length > 0 && steps.Count > 0 && forms.Last().Name == steps.Peek().Key
+            && Application.OpenForms.Cast<Form>().All(form => form.GetType().Name != "MessageBoxForm"))
         {
             Form form = forms.Last();
             Action<Form> step = steps.Dequeue().Value;
