@@ -307,9 +307,11 @@ namespace Marine_Script_Proj
                 arrAgtInfo = new ArrAgtInfo();
 
                 strFilePath = objcommon.GetAppPath("MarineAgent.xml");
-                // A missing or malformed file throws here and goes to the catch block, so the
-                // arrAgtInfo record is never added to Module1.objArrAgentDetails.
-                xmlDoc.Load(strFilePath);
+                // A missing file leaves the document empty, so every box starts empty. A malformed
+                // file throws here and goes to the catch block, so the arrAgtInfo record is never
+                // added to Module1.objArrAgentDetails.
+                if (System.IO.File.Exists(strFilePath))
+                    xmlDoc.Load(strFilePath);
 
                 // A node that is missing from MarineAgent.xml leaves that field as an empty
                 // string, which btnNext_Click then rejects until the user types a value. The

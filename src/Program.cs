@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Marine_Script_Proj
@@ -14,20 +15,29 @@ namespace Marine_Script_Proj
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Module1.Main(args);
-            // Under Mono, Application.Exit called from a screen shown inside another dialog ends
-            // only the inner message loops, so the main loop ends here once every form is closed.
-            ApplicationContext context = new ApplicationContext(new frmChooseOption());
-            EventHandler endWhenAllClosed = delegate
+            Application.Idle += EndLoopsLeftByExit;
+            Application.Run(new frmChooseOption());
+            Application.Idle -= EndLoopsLeftByExit;
+        }
+
+        /// <summary>
+        /// Under Mono, Application.Exit called from a screen opened inside other dialogs ends only
+        /// the two innermost message loops; each outer loop waits for a quit message addressed to
+        /// its disposed form, which is dropped. Once every form is closed, the waiting loop is
+        /// given a live stand-in form to end with.
+        /// </summary>
+        static void EndLoopsLeftByExit(object sender, EventArgs e)
+        {
+            Type thread = typeof(Application).GetNestedType("MWFThread", BindingFlags.NonPublic);
+            if (Application.OpenForms.Count == 0 && thread != null)
             {
-                if (Application.OpenForms.Count == 0)
-                {
-                    context.MainForm = null;
-                    Application.ExitThread();
-                }
-            };
-            Application.Idle += endWhenAllClosed;
-            Application.Run(context);
-            Application.Idle -= endWhenAllClosed;
-        }     
+                object current = thread.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
+                ApplicationContext loop = (ApplicationContext)thread.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(current, null);
+                Form standIn = new Form();
+                IntPtr window = standIn.Handle;
+                loop.MainForm = standIn;
+                loop.ExitThread();
+            }
+        }
     }  
 }

@@ -186,23 +186,12 @@ namespace Marine_Script_Proj
             }
         }
         /// <summary>
-        /// Rebuilds the executable's folder by joining all path segments except the last, then
-        /// appends strPath, e.g. "C:\Tools\app.exe" with "cfg.ini" gives "C:\Tools\cfg.ini".
+        /// Joins the executable's folder with strPath, e.g. "C:\Tools\app.exe" with "cfg.ini"
+        /// gives "C:\Tools\cfg.ini", and "/opt/tools/app.exe" gives "/opt/tools/cfg.ini".
         /// </summary>
         public string GetAppPath(string strPath)
         {
-            string strTemp = "";
-            string[] arrPath = Application.ExecutablePath.Split(new string[] { "\\" }, StringSplitOptions.None);
-
-            for (int i = 0; i < arrPath.Length - 1; i++)
-            {
-                if (strTemp == string.Empty)
-                    strTemp = arrPath[i];
-                else
-                    strTemp = strTemp + "\\" + arrPath[i];
-            }
-            strTemp = strTemp + "\\" + strPath;
-            return strTemp;
+            return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), strPath);
         }
         /// <summary>
         /// Sends arrArgsOne through the terminal's COM partition manager and returns the host's

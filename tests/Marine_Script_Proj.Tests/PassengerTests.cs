@@ -14,7 +14,7 @@ public class PassengerTests
         Screens.Click(form, "btnNext");
     }
 
-    static string Setting(string key)
+    internal static string Setting(string key)
     {
         return ConfigurationManager.AppSettings[key];
     }
