@@ -7,7 +7,7 @@ using Xunit;
 public class FlightTests
 {
     /// <summary>Manual single passenger up to the flight screen.</summary>
-    internal static Screens ToFlightScreen(Screens screens)
+    internal static Screens ToFlightScreen(Screens screens, string email = "crew@ship.com")
     {
         return screens
             .On("frmChooseOption", form =>
@@ -20,7 +20,7 @@ public class FlightTests
                 Screens.Type(form, "txtSurName", "Smith");
                 Screens.Type(form, "txtFirstName", "John");
                 Screens.Type(form, "txtVessel", "Sea Star");
-                Screens.Type(form, "txtEmail1", "crew@ship.com");
+                Screens.Type(form, "txtEmail1", email);
                 Screens.Click(form, "btnNext");
             });
     }

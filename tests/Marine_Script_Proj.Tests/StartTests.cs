@@ -9,7 +9,7 @@ public class StartTests
     public void SignedInTheMainWindowLoadsAndStaysOpen()
     {
         bool visible = false;
-        Screens screens = new Screens().On("frmChooseOption", form => { visible = form.Visible; Console.WriteLine(Application.ExecutablePath); Screens.Click(form, "btnCancel"); });
+        Screens screens = new Screens().On("frmChooseOption", form => { visible = form.Visible; Screens.Click(form, "btnCancel"); });
         screens.Start();
         Assert.True(visible);
         Assert.Equal(new[] { "frmChooseOption" }, screens.Opened);
@@ -23,6 +23,19 @@ public class StartTests
         Screens screens = new Screens();
         Environment.SetEnvironmentVariable("HOSTACCESS_SIGNED_OUT", "1");
         screens.Start();
+        Assert.Empty(screens.Messages);
+    }
+
+    [Fact]
+    public void StartedWithThreeArgumentsTheRequestFileGoesAndTheAgentDialogOpensFirst()
+    {
+        string request = Path.GetTempFileName();
+        Screens screens = new Screens()
+            .On("frmAgentInformation", form => form.Close())
+            .On("frmChooseOption", form => Screens.Click(form, "btnCancel"));
+        screens.Start(Path.GetTempPath(), "errors.log", request);
+        Assert.False(File.Exists(request));
+        Assert.Equal(new[] { "frmAgentInformation", "frmChooseOption" }, screens.Opened);
         Assert.Empty(screens.Messages);
     }
 }
