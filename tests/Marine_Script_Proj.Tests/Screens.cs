@@ -85,7 +85,7 @@ class Screens
             }
             Opened.Add(form.Name);
         }
-        if (forms.Length > 0 && steps.Count > 0 && forms.Last().Name == steps.Peek().Key
+        if (forms.Length > 0 && steps.Count > 0 && (forms.Last().Name == steps.Peek().Key || forms.Last().GetType().Name == steps.Peek().Key)
             && Application.OpenForms.Cast<Form>().All(form => form.GetType().Name != "MessageBoxForm"))
         {
             Form form = forms.Last();
