@@ -34,7 +34,7 @@ namespace Marine_Script_Proj
                 object current = thread.GetProperty("Current", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
                 ApplicationContext loop = (ApplicationContext)thread.GetProperty("Context", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(current, null);
                 Form standIn = new Form();
-                IntPtr window = standIn.Handle;
+                IntPtr window = standIn.Handle; // creates its window
                 loop.MainForm = standIn;
                 loop.ExitThread();
             }

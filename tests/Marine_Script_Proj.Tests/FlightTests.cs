@@ -48,15 +48,15 @@ public class FlightTests
         area.Current.Segments.Add(Sold(2, "XX", "OPEN", "20270318", "BBB", "BBB"));
         area.Save();
         string[] rows = new string[4];
-        bool editable = true;
+        bool tickedAndReadOnly = true;
         ToFlightScreen(screens)
             .On("frmFlightSegmentInf", form =>
             {
                 for (int row = 1; row <= 4; row++)
                 {
                     rows[row - 1] = string.Join(" ", new[] { "txtYY", "txtFLT", "txtCLS", "txtDATE", "txtOAC", "txtDAC" }.Select(box => Screens.Find<TextBox>(form, box + row).Text));
-                    editable &= Screens.Find<CheckBox>(form, "chkFlight" + row).Checked;
-                    editable = editable && !Screens.Find<CheckBox>(form, "chkFlight" + row).Enabled && !Screens.Find<TextBox>(form, "txtFLT" + row).Enabled;
+                    CheckBox tick = Screens.Find<CheckBox>(form, "chkFlight" + row);
+                    tickedAndReadOnly &= tick.Checked && !tick.Enabled && !Screens.Find<TextBox>(form, "txtFLT" + row).Enabled;
                 }
                 Screens.Click(form, "btnNext");
             })
@@ -65,31 +65,14 @@ public class FlightTests
 
         Assert.Empty(screens.Messages);
         Assert.Equal(new[] { "AB 123 Y 15MAR AAA BBB", "XX  Y 18MAR BBB BBB", "CD 456 Y 20MAR BBB CCC", "EF 789 Y 25MAR CCC DDD" }, rows);
-        Assert.True(editable, "every row is ticked and read-only");
+        Assert.True(tickedAndReadOnly, "every row is ticked and read-only");
         Assert.DoesNotContain(WorkArea.Load().Entries, entry => entry.StartsWith("0"));
     }
 
     [Fact]
     public void TypedSegmentsAreSoldForEveryPassenger()
     {
-        Screens screens = new Screens()
-            .On("frmChooseOption", form =>
-            {
-                Screens.Find<RadioButton>(form, "rdbManual").Checked = true;
-                Screens.Find<RadioButton>(form, "rdbMultiplePassengers").Checked = true;
-                Screens.Click(form, "btnNext");
-            })
-            .On("frmMulPassengerInformation", form =>
-            {
-                Screens.Check(form, "chk1");
-                Screens.Type(form, "txtSurName1", "Smith");
-                Screens.Type(form, "txtFirstName1", "John");
-                Screens.Check(form, "chk2");
-                Screens.Type(form, "txtSurName2", "Doe");
-                Screens.Type(form, "txtFirstName2", "Jane");
-                Screens.Type(form, "txtVessel", "Sea Star");
-                Screens.Click(form, "btnNext");
-            })
+        Screens screens = PassengerTests.TwoPassengers(new Screens())
             .On("frmFlightSegmentInf", form =>
             {
                 Row(form, 1, "AB", "123", "Y", "15MAR", "AAA", "BBB");

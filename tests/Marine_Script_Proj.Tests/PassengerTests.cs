@@ -68,10 +68,10 @@ public class PassengerTests
         Assert.Equal(1, Module1.intPaxCount);
     }
 
-    [Fact]
-    public void MultiplePassengersSendEveryTickedRow()
+    /// <summary>Manual multiple passengers, rows 1 and 3 ticked, up to the flight screen.</summary>
+    internal static Screens TwoPassengers(Screens screens)
     {
-        Screens screens = new Screens()
+        return screens
             .On("frmChooseOption", form => Manual(form, "rdbMultiplePassengers"))
             .On("frmMulPassengerInformation", form =>
             {
@@ -84,8 +84,13 @@ public class PassengerTests
                 Screens.Type(form, "txtVessel", "Sea Star");
                 Screens.Type(form, "txtEmail1", "crew@ship.com");
                 Screens.Click(form, "btnNext");
-            })
-            .On("frmFlightSegmentInf", form => Screens.Click(form, "btnCancel"));
+            });
+    }
+
+    [Fact]
+    public void MultiplePassengersSendEveryTickedRow()
+    {
+        Screens screens = TwoPassengers(new Screens()).On("frmFlightSegmentInf", form => Screens.Click(form, "btnCancel"));
         screens.Start();
 
         Assert.Empty(screens.Messages);
