@@ -61,7 +61,7 @@ namespace Marine_Script_Proj
                                             "</Application>" +
                                             "<User>" +
                                             "<UserId></UserId>" +
-                                            "<Pseudo></Pesudo>" +
+                                            "<Pseudo></Pseudo>" +
                                             "</User>";
         public static string[] _strPassingArugments = new string[2];
         public static string _strQueryResponse = "";

@@ -112,7 +112,7 @@ namespace Marine_Script_Proj
                                             "</Application>" +
                                             "<User>" +
                                             "<UserId></UserId>" +
-                                            "<Pseudo></Pesudo>" +
+                                            "<Pseudo></Pseudo>" +
                                             "</User>";
 
 

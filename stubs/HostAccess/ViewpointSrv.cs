@@ -8,7 +8,7 @@ namespace HostAccess
     [ProgId("Viewpoint.ViewpointSrv")]
     public class ViewpointSrv
     {
-        /// <summary>The application block is not well-formed XML and is not read.</summary>
+        /// <summary>The application block is not read.</summary>
         public string ExecuteXMLQuery(string request, string applicationBlock)
         {
             if (!request.Contains("<PNRBFManagement_11>") || !request.Contains("<CurrentPNR>"))
