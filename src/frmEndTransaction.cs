@@ -156,6 +156,7 @@ namespace Marine_Script_Proj
                             {
                                 strCommand = "ER";
                                 strBuffer = objcommon.ExecuteCommand(this.Name, new string[] { strCommand });
+                                objcommon.ConfirmationErrorMsgPart(this.Name, strBuffer, "", strCommand);
 
                                 if (Module1.blnSuccess)
                                 {
