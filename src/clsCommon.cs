@@ -253,7 +253,8 @@ namespace Marine_Script_Proj
                 bool blnSuccessforER = false;
                 strRetBuffer = System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "")).Trim();
                 // Drops the last reply line, which holds the prompt; a reply with no line break
-                // makes LastIndexOf return -1 and Substring throw, landing in the catch.
+                // makes LastIndexOf return -1 and Substring throw, landing in the catch, which
+                // counts it as a failure.
                 if (strRetBuffer.Length > 1)
                 {
                     strRetBuffer = strRetBuffer.Substring(0, strRetBuffer.LastIndexOf("\r\n")).Trim();
@@ -352,6 +353,7 @@ namespace Marine_Script_Proj
             }
             catch (Exception e)
             {
+                Module1.blnSuccess = false;
                 ExceptionHandler.HandleException(e, strfrmName, "ConfirmationErrorMsgPart", true, true, "");
             }
 

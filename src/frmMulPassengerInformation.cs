@@ -721,9 +721,8 @@ namespace Marine_Script_Proj
                 //to add new passenger in the GDS
                 SaveMulPassengerDetails();
 
-                // Read after the save has run. Because SaveMulPassengerDetails catches its own
-                // exceptions, a throw there leaves this flag as it was before or after the last
-                // completed send.
+                // Read after the save has run. SaveMulPassengerDetails catches its own exceptions
+                // and clears this flag on a throw, so a half-saved list never moves on.
                 Boolean blnSuccess = Module1.blnSuccess;
 
                 if (blnSuccess)
@@ -1244,6 +1243,7 @@ namespace Marine_Script_Proj
             }
             catch (Exception ex)
             {
+                Module1.blnSuccess = false;
                 ExceptionHandler.HandleException(ex, "frmMulPassengerInformation", "SaveMulPassengerDetails", true, true,"");
             }
         }

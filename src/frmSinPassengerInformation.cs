@@ -462,6 +462,7 @@ namespace Marine_Script_Proj
             }
             catch (Exception excep)
             {
+                Module1.blnSuccess = false;
                 ExceptionHandler.HandleException(excep, "frmSinPassengerInformation", "SaveSinPassengerDetails", true, true, "");
             }
         }

@@ -158,5 +158,10 @@ public class ConfirmationTests
         Assert.True(Confirm(screens, " RT 15MAR RETENTION LINE\r\n>", "15MARRETENTION LINE", "RT.A/15MAR*RETENTION LINE"));
         Assert.False(Confirm(screens, " 1 AB 123 Y 16MAR AAABBB HS2\r\n>", "AB123Y15MARAAABBB", "0AB123Y15MARAAABBBNN2"));
         Assert.Equal(2, screens.Messages.Count);
+
+        // A send that throws leaves ExecuteCommand's empty reply, a failure whatever the entry before it did.
+        Assert.True(Confirm(screens, "*\r\n>", "", "SI.YY*SEA STAR"));
+        Assert.False(Confirm(screens, "", "", "MT.CREW@SHIP.COM"));
+        screens.Run(() => Application.Run(new Form())); // ends at once on the quit that the error box's Application.Exit left
     }
 }
