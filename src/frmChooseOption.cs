@@ -318,6 +318,7 @@ namespace Marine_Script_Proj
 					this.Hide();
 					frmBrowse poForm = new frmBrowse();
 					poForm.ShowDialog();
+					poForm.Dispose();
 				}
 				if ((rdbMultiplePassengers.Checked & rdbExcel.Checked))
 				{
@@ -333,6 +334,7 @@ namespace Marine_Script_Proj
 					this.Hide();
 					frmBrowse poForm = new frmBrowse();
 					poForm.ShowDialog();
+					poForm.Dispose();
 				}
 				if ((rdbSinglePassenger.Checked & rdbManual.Checked))
 				{
@@ -342,6 +344,7 @@ namespace Marine_Script_Proj
 					Module1.blnManualSelection = true;
 					frmSinPassengerInformation poframSinPassingerInfo = new frmSinPassengerInformation();
 					poframSinPassingerInfo.ShowDialog();
+					poframSinPassingerInfo.Dispose();
 				}
 				if ((rdbMultiplePassengers.Checked & rdbManual.Checked))
 				{
@@ -349,6 +352,7 @@ namespace Marine_Script_Proj
 					Module1.blnManualSelection = true;
 					frmMulPassengerInformation poframmulPassengerinfo = new frmMulPassengerInformation();
 					poframmulPassengerinfo.ShowDialog();
+					poframmulPassengerinfo.Dispose();
 				}
 			} catch (Exception ex)
 			{
