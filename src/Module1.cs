@@ -150,8 +150,9 @@ namespace Marine_Script_Proj
                     objcommon.OpenViewPointSession();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                ExceptionHandler.HandleException(ex, "Module1", "Main", true, true, "");
             }
             finally
             {
