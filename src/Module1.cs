@@ -12,7 +12,7 @@ namespace Marine_Script_Proj
     /// </summary>
     public static partial class Module1
     {
-        #region Global Declorations
+        #region Global Declarations
 
         public static string appPath = "";
         public static String strAgcName;
@@ -46,7 +46,7 @@ namespace Marine_Script_Proj
         /// Set by the flight form's Load. When true, btnNext_Click skips validation and selling
         /// entirely.
         /// </summary>
-        public static bool blnSegmentFoundInExitingPnr;
+        public static bool blnSegmentFoundInExistingPnr;
         public static object oVPType;
         public static string _strPNRBFMan11AndETicketRet = "<PNRBFManagement_11><PNRBFRetrieveMods><CurrentPNR></CurrentPNR></PNRBFRetrieveMods><FareRedisplayMods><DisplayAction><Action>I</Action></DisplayAction></FareRedisplayMods></PNRBFManagement_11>";
         public static bool blnSegmentSelected;
@@ -63,7 +63,7 @@ namespace Marine_Script_Proj
                                             "<UserId></UserId>" +
                                             "<Pseudo></Pseudo>" +
                                             "</User>";
-        public static string[] _strPassingArugments = new string[2];
+        public static string[] _strPassingArguments = new string[2];
         public static string _strQueryResponse = "";
         public static XmlNodeList strAirPortNames;
         public static XmlNodeList strAgencySineInfo;

@@ -146,18 +146,18 @@ namespace Marine_Script_Proj
 
         public bool EmailAddressCheck(string emailAddress)
         {
-            bool valiedEmail = false;
+            bool validEmail = false;
             string emailpattern = @"^[a-zA-Z][\w\.-]*[a-zA-Z0-9]@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z]$";
             Match m = Regex.Match(emailAddress, emailpattern);
             if (m.Success)
             {
-                valiedEmail = true;
+                validEmail = true;
             }
             else
             {
-                valiedEmail = false;
+                validEmail = false;
             }
-            return valiedEmail;
+            return validEmail;
         }
 
         /// <summary>

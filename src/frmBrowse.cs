@@ -97,8 +97,8 @@ namespace Marine_Script_Proj
                     else if (!Module1.blnPassSelection)
                     {
                         this.Hide();
-                        frmMulPassengerInformation MulPassanger = new frmMulPassengerInformation();
-                        MulPassanger.ShowDialog();
+                        frmMulPassengerInformation MulPassenger = new frmMulPassengerInformation();
+                        MulPassenger.ShowDialog();
                     }
                 }
             }

@@ -342,17 +342,17 @@ namespace Marine_Script_Proj
 					// blnDepArrival is not set on the manual paths. The next screens see whatever
 					// value it already held.
 					Module1.blnManualSelection = true;
-					frmSinPassengerInformation poframSinPassingerInfo = new frmSinPassengerInformation();
-					poframSinPassingerInfo.ShowDialog();
-					poframSinPassingerInfo.Dispose();
+					frmSinPassengerInformation poFrmSinPassengerInfo = new frmSinPassengerInformation();
+					poFrmSinPassengerInfo.ShowDialog();
+					poFrmSinPassengerInfo.Dispose();
 				}
 				if ((rdbMultiplePassengers.Checked & rdbManual.Checked))
 				{
 					this.Hide();
 					Module1.blnManualSelection = true;
-					frmMulPassengerInformation poframmulPassengerinfo = new frmMulPassengerInformation();
-					poframmulPassengerinfo.ShowDialog();
-					poframmulPassengerinfo.Dispose();
+					frmMulPassengerInformation poFrmMulPassengerInfo = new frmMulPassengerInformation();
+					poFrmMulPassengerInfo.ShowDialog();
+					poFrmMulPassengerInfo.Dispose();
 				}
 			} catch (Exception ex)
 			{

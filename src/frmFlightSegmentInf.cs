@@ -64,7 +64,7 @@ namespace Marine_Script_Proj
 
         #endregion
 
-        #region Global Declorations
+        #region Global Declarations
 
         /// <summary>
         /// Scratch references into the shared lists. Assigning to their fields changes the list
@@ -120,7 +120,7 @@ namespace Marine_Script_Proj
         /// Argument pair for ExecuteXMLQuery. Index 0 is the request, index 1 is the
         /// application/user block.
         /// </summary>
-        string[] _strPassingArugments = new string[2];
+        string[] _strPassingArguments = new string[2];
         string _strQueryResponse = "";
         /// <summary>
         /// Taken from the activated session object. Null when the ProgID can't be activated, and
@@ -627,14 +627,14 @@ namespace Marine_Script_Proj
 
 
                 // Reset first, so a failed or empty retrieve leaves the form in manual-entry mode.
-                Module1.blnSegmentFoundInExitingPnr = false;
+                Module1.blnSegmentFoundInExistingPnr = false;
 
                 // One-second pause before the retrieve query is sent.
                 System.Threading.Thread.Sleep(1000);
 
-                _strPassingArugments[0] = _strPNRBFMan11AndETicketRet;
-                _strPassingArugments[1] = _strAppVndSourceDet;
-                _strQueryResponse = Convert.ToString(oVPType.InvokeMember("ExecuteXMLQuery", BindingFlags.InvokeMethod, null, objViewPointDLL, (object[])_strPassingArugments));
+                _strPassingArguments[0] = _strPNRBFMan11AndETicketRet;
+                _strPassingArguments[1] = _strAppVndSourceDet;
+                _strQueryResponse = Convert.ToString(oVPType.InvokeMember("ExecuteXMLQuery", BindingFlags.InvokeMethod, null, objViewPointDLL, (object[])_strPassingArguments));
 
                 // A null or blank response leaves intTotalSegment at 0, so the manual-entry branch
                 // runs.
@@ -654,7 +654,7 @@ namespace Marine_Script_Proj
                 // checking whether flight segment exist or not in 
                 if (intTotalSegment > 0)
                 {
-                    Module1.blnSegmentFoundInExitingPnr = true;
+                    Module1.blnSegmentFoundInExistingPnr = true;
 
                     for (intCount = 0; intCount < intCountSeg; intCount++)
                     {
@@ -1086,7 +1086,7 @@ namespace Marine_Script_Proj
         {
             try
             {
-                if (!Module1.blnSegmentFoundInExitingPnr)
+                if (!Module1.blnSegmentFoundInExistingPnr)
                 {
                     if (chkFlight1.Checked)
                     {
@@ -1518,7 +1518,7 @@ namespace Marine_Script_Proj
                  int intCountArrFltMain = 0;
                  if (Module1.blnSuccess)
                  {
-                     if (!(Module1.blnSegmentFoundInExitingPnr))
+                     if (!(Module1.blnSegmentFoundInExistingPnr))
                      {
                          for (intCountArrFltMain = 0; intCountArrFltMain < Module1.objArrFltMain.Count; intCountArrFltMain++)
                          {

@@ -24,7 +24,7 @@ namespace Marine_Script_Proj
             this.chkRemark2 = new System.Windows.Forms.CheckBox();
             this.chkRemark1 = new System.Windows.Forms.CheckBox();
             this.txtEmail2 = new System.Windows.Forms.TextBox();
-            this.Email2 = new System.Windows.Forms.Label();
+            this.lblEmail2 = new System.Windows.Forms.Label();
             this.lblPassengerContact = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnNext = new System.Windows.Forms.Button();
@@ -104,14 +104,14 @@ namespace Marine_Script_Proj
             this.txtEmail2.Size = new System.Drawing.Size(179, 20);
             this.txtEmail2.TabIndex = 68;
             // 
-            // Email2
+            // lblEmail2
             // 
-            this.Email2.AutoSize = true;
-            this.Email2.Location = new System.Drawing.Point(38, 193);
-            this.Email2.Name = "Email2";
-            this.Email2.Size = new System.Drawing.Size(38, 13);
-            this.Email2.TabIndex = 79;
-            this.Email2.Text = "Email2";
+            this.lblEmail2.AutoSize = true;
+            this.lblEmail2.Location = new System.Drawing.Point(38, 193);
+            this.lblEmail2.Name = "lblEmail2";
+            this.lblEmail2.Size = new System.Drawing.Size(38, 13);
+            this.lblEmail2.TabIndex = 79;
+            this.lblEmail2.Text = "Email2";
             // 
             // lblPassengerContact
             // 
@@ -242,7 +242,7 @@ namespace Marine_Script_Proj
             this.Controls.Add(this.chkRemark2);
             this.Controls.Add(this.chkRemark1);
             this.Controls.Add(this.txtEmail2);
-            this.Controls.Add(this.Email2);
+            this.Controls.Add(this.lblEmail2);
             this.Controls.Add(this.lblPassengerContact);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnNext);
@@ -275,7 +275,7 @@ namespace Marine_Script_Proj
         internal System.Windows.Forms.CheckBox chkRemark2;
         internal System.Windows.Forms.CheckBox chkRemark1;
         internal System.Windows.Forms.TextBox txtEmail2;
-        internal System.Windows.Forms.Label Email2;
+        internal System.Windows.Forms.Label lblEmail2;
         internal System.Windows.Forms.Label lblPassengerContact;
         internal System.Windows.Forms.Button btnCancel;
         internal System.Windows.Forms.Button btnNext;

@@ -211,8 +211,8 @@ namespace Marine_Script_Proj
                 if (Module1.blnSuccess == true)
                 {
                     this.Hide();
-                    frmFlightSegmentInf objFlightSegmented = new frmFlightSegmentInf();
-                    objFlightSegmented.ShowDialog();
+                    frmFlightSegmentInf objFlightSegmentInf = new frmFlightSegmentInf();
+                    objFlightSegmentInf.ShowDialog();
                 }
                 else
                 {
