@@ -143,7 +143,7 @@ namespace Marine_Script_Proj
                     // key converts to 0, which means off.
                     objcommon.ViewpointLogFlag = System.Convert.ToBoolean(Convert.ToInt32(ConfigurationManager.AppSettings["Logflag"]));
 
-                    objcommon.strViewPointLogFilePathName = System.Convert.ToString(ConfigurationManager.AppSettings["ViewPointLogFilePathName"]);
+                    objcommon.strViewPointLogFilePathName = ConfigurationManager.AppSettings["ViewPointLogFilePathName"];
                     
                     // Opened last, so the path and log settings above are already in place when
                     // the session starts.

@@ -127,11 +127,11 @@ namespace Marine_Script_Proj
             {
                 return false; // Month format mismatch
             }
-            else if (DateTime.IsLeapYear(CurrentYear) & m == 2 & Convert.ToInt32(day) > 29)
+            else if (DateTime.IsLeapYear(CurrentYear) & m == 2 & d > 29)
             {
                 return false;// For Leapyear
             }
-            else if (DateTime.IsLeapYear(CurrentYear).Equals(false) & m == 2 & Convert.ToInt32(day) > 28)
+            else if (DateTime.IsLeapYear(CurrentYear).Equals(false) & m == 2 & d > 28)
             {
                 return false; // For Feb not have allowed above 28 days
             }
@@ -170,7 +170,7 @@ namespace Marine_Script_Proj
             {
                 string strBuffer = "<FORMAT>*N</FORMAT>";
                 Module1.TE.MakeEntry(strBuffer);
-                if (Module1.TE.get_ResponseLine(Convert.ToInt16(0)).Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim().ToString() == "SIGN IN")
+                if (Module1.TE.get_ResponseLine(0).Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim() == "SIGN IN")
                 {
                     return (false);
                 }
@@ -251,7 +251,7 @@ namespace Marine_Script_Proj
             {
                 string strRetBuffer = "";
                 bool blnSuccessforER = false;
-                strRetBuffer = System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "")).Trim();
+                strRetBuffer = strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim();
                 // Drops the last reply line, which holds the prompt; a reply with no line break
                 // makes LastIndexOf return -1 and Substring throw, landing in the catch, which
                 // counts it as a failure.
@@ -259,7 +259,7 @@ namespace Marine_Script_Proj
                 {
                     strRetBuffer = strRetBuffer.Substring(0, strRetBuffer.LastIndexOf("\r\n")).Trim();
                 }
-                strRetBuffer = System.Convert.ToString(strRetBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", "").Replace(">", "")).Trim();
+                strRetBuffer = strRetBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", "").Replace(">", "").Trim();
 
                 // With no expected flight line, a reply ending in "*" counts as success.
                 if (strRetBuffer.Substring(strRetBuffer.Length - 1, 1) == "*" && strForFltRetLine.ToUpper() == "")
@@ -270,7 +270,7 @@ namespace Marine_Script_Proj
                 {
                     if (strForFltRetLine.ToUpper() != "")
                     {
-                        strRetBuffer = System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", ""));
+                        strRetBuffer = strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", "");
                         strRetBuffer = strRetBuffer.Replace(" ", "");
                         if (strRetBuffer.IndexOf(strForFltRetLine.ToUpper()) != -1)
                         {
@@ -279,7 +279,7 @@ namespace Marine_Script_Proj
                         else
                         {
                             Module1.blnSuccess = false;
-                            strRetBuffer = System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", ""));
+                            strRetBuffer = strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", "");
                             // Falls back to matching the first five characters and the rest of the
                             // expected line separately, so the two parts may be split by spaces or
                             // other text in the reply.
@@ -292,7 +292,7 @@ namespace Marine_Script_Proj
                                 Module1.blnSuccess = false;
                                 strRetBuffer = "Command : " + strCommand + "\n";
                                 strRetBuffer = strRetBuffer + "Error Message : ";
-                                strRetBuffer = strRetBuffer + System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "")).Trim();
+                                strRetBuffer = strRetBuffer + strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim();
                                 strRetBuffer = strRetBuffer.Substring(0, strRetBuffer.LastIndexOf("\r\n")).Trim();
                                 strRetBuffer = strRetBuffer.Trim().Replace("\r\n", "").Replace(">", "");
                                 MessageBox.Show(strRetBuffer, "Marine Script");
@@ -313,7 +313,7 @@ namespace Marine_Script_Proj
                             {
                                 Module1.intCtrERCount++;
                             }
-                            strRetBuffer = System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", ""));
+                            strRetBuffer = strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Replace("\r\n", "");
                             // A "/" at index 6 of the cleaned reply is taken as the sign that the
                             // record was shown.
                             if (strRetBuffer.IndexOf("/") == 6)
@@ -331,7 +331,7 @@ namespace Marine_Script_Proj
                                 Module1.blnSuccess = false;
                                 strRetBuffer = "Command : " + strCommand + "\n";
                                 strRetBuffer = strRetBuffer + "Error Message : ";
-                                strRetBuffer = strRetBuffer + System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "")).Trim();
+                                strRetBuffer = strRetBuffer + strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim();
                                 strRetBuffer = strRetBuffer.Substring(0, strRetBuffer.LastIndexOf("\r\n")).Trim();
                                 strRetBuffer = strRetBuffer.Trim().Replace("\r\n", "").Replace(">", "");
                                 MessageBox.Show(strRetBuffer, "Marine Script");
@@ -343,7 +343,7 @@ namespace Marine_Script_Proj
                             Module1.blnSuccess = false;
                             strRetBuffer = "Command : " + strCommand + "\n";
                             strRetBuffer = strRetBuffer + "Error Message : ";
-                            strRetBuffer = strRetBuffer + System.Convert.ToString(strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "")).Trim();
+                            strRetBuffer = strRetBuffer + strBuffer.Trim().Replace("<CARRIAGE_RETURN/>", "").Replace("<SOM/>", "").Trim();
                             strRetBuffer = strRetBuffer.Substring(0, strRetBuffer.LastIndexOf("\r\n")).Trim();
                             strRetBuffer = strRetBuffer.Trim().Replace("\r\n", "").Replace(">", "");
                             MessageBox.Show(strRetBuffer, "Marine Script");

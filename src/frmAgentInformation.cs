@@ -517,7 +517,7 @@ namespace Marine_Script_Proj
                     // example, city ABC, agent XYZ TRAVEL, telephone 5551234 and consultant JO
                     // give "P.ABCB*XYZ TRAVEL 5551234 JO". The four parts are concatenated in this
                     // fixed order, with no separator between city and "B*".
-                    strCommand = "P." + arrAgtInfo.strCity.Trim().ToString() + "B*" + arrAgtInfo.strAgent.Trim().ToString() + " " + arrAgtInfo.strTelephone.Trim().ToString() + " " + arrAgtInfo.strConsultant.Trim().ToString();
+                    strCommand = "P." + arrAgtInfo.strCity.Trim() + "B*" + arrAgtInfo.strAgent.Trim() + " " + arrAgtInfo.strTelephone.Trim() + " " + arrAgtInfo.strConsultant.Trim();
                     strBuffer = objcommon.ExecuteCommand("frmAgentInformation", new string[] { strCommand });
                     objcommon.ConfirmationErrorMsgPart("frmAgentInformation", strBuffer,"", strCommand);
 
@@ -526,23 +526,23 @@ namespace Marine_Script_Proj
                     // the sequence.
                     if (Module1.blnSuccess)
                     {
-                        strCommand = "T.TAU/" + arrAgtInfo.strTAUDate.Trim().ToString();
+                        strCommand = "T.TAU/" + arrAgtInfo.strTAUDate.Trim();
                         strBuffer = objcommon.ExecuteCommand("frmAgentInformation", new string[] { strCommand });
                         objcommon.ConfirmationErrorMsgPart("frmAgentInformation", strBuffer,"", strCommand);
                     }
                     if (Module1.blnSuccess)
                     {
-                        strCommand = "RB." + arrAgtInfo.strBookingReviewDate.Trim().ToString();
+                        strCommand = "RB." + arrAgtInfo.strBookingReviewDate.Trim();
                         strBuffer = objcommon.ExecuteCommand("frmAgentInformation", new string[] { strCommand });
                         objcommon.ConfirmationErrorMsgPart("frmAgentInformation", strBuffer,"", strCommand);
                     }
                     if (Module1.blnSuccess)
                     {
-                        strCommand = "RT.A/" + arrAgtInfo.strRetentionLineDate.Trim().ToString() + "*RETENTION LINE";
+                        strCommand = "RT.A/" + arrAgtInfo.strRetentionLineDate.Trim() + "*RETENTION LINE";
                         strBuffer = objcommon.ExecuteCommand("frmAgentInformation", new string[] { strCommand });
                         // Unlike the other steps, this call passes the date followed by "RETENTION
                         // LINE" as the third argument.
-                        objcommon.ConfirmationErrorMsgPart("frmAgentInformation", strBuffer,""+arrAgtInfo.strRetentionLineDate.Trim().ToString()+  "RETENTION LINE", strCommand);
+                        objcommon.ConfirmationErrorMsgPart("frmAgentInformation", strBuffer,""+arrAgtInfo.strRetentionLineDate.Trim()+  "RETENTION LINE", strCommand);
 
                     }
                     // "*R" is sent only after all four earlier commands were confirmed, and its

@@ -124,12 +124,12 @@ namespace Marine_Script_Proj
                     // the file (for example an .xlsx, or a machine without Jet), the catch below
                     // retries with the ACE 12.0 provider. An ACE failure is not caught there and
                     // reaches the outer handler.
-                    conExcel = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtBrowse.Text.ToString() + ";Extended Properties=\"Excel 8.0;HDR=NO;\"");
+                    conExcel = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + txtBrowse.Text + ";Extended Properties=\"Excel 8.0;HDR=NO;\"");
                     conExcel.Open();
                 }
                 catch (Exception ex1)
                 {
-                    conExcel = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtBrowse.Text.ToString() + ";Extended Properties=\"Excel 12.0;HDR=NO;\"");
+                    conExcel = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + txtBrowse.Text + ";Extended Properties=\"Excel 12.0;HDR=NO;\"");
                     conExcel.Open();
                 }
 

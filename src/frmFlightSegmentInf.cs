@@ -634,7 +634,7 @@ namespace Marine_Script_Proj
 
                 _strPassingArguments[0] = _strPNRBFMan11AndETicketRet;
                 _strPassingArguments[1] = _strAppVndSourceDet;
-                _strQueryResponse = Convert.ToString(oVPType.InvokeMember("ExecuteXMLQuery", BindingFlags.InvokeMethod, null, objViewPointDLL, (object[])_strPassingArguments));
+                _strQueryResponse = Convert.ToString(oVPType.InvokeMember("ExecuteXMLQuery", BindingFlags.InvokeMethod, null, objViewPointDLL, _strPassingArguments));
 
                 // A null or blank response leaves intTotalSegment at 0, so the manual-entry branch
                 // runs.
@@ -649,7 +649,7 @@ namespace Marine_Script_Proj
                         intCountOpenSeg = strPNROpenAirSegInfo.Count;
                         // Open segments count toward the total. That total decides how many rows
                         // are filled.
-                        intTotalSegment = Convert.ToInt32(intCountSeg + intCountOpenSeg);
+                        intTotalSegment = intCountSeg + intCountOpenSeg;
                 }
                 // checking whether flight segment exist or not in 
                 if (intTotalSegment > 0)
@@ -762,7 +762,7 @@ namespace Marine_Script_Proj
                     // so objArrFltMain ends up holding every retrieved segment.
                     for (intCount = 0; intCount < intFltCount; intCount++)
                     {
-                        Module1.objArrFltMain.Insert(intCountMainSeg, (ArrFltDetails)(objArrTemp[intCount]));
+                        Module1.objArrFltMain.Insert(intCountMainSeg, objArrTemp[intCount]);
                         intCountMainSeg = intCountMainSeg + 1;
                     }
 
@@ -790,12 +790,12 @@ namespace Marine_Script_Proj
 
                         arrFlt = new ArrFltDetails();
                         arrFlt = (ArrFltDetails)(Module1.objArrFltMain[0]);
-                        txtYY1.Text = arrFlt.strYY.Trim().ToString();
-                        txtFLT1.Text = arrFlt.strFLT.Trim().ToString();
-                        txtCLS1.Text = arrFlt.strCLS.Trim().ToString();
-                        txtDATE1.Text = arrFlt.strDATE.Trim().ToString();
-                        txtOAC1.Text = arrFlt.strOAC.Trim().ToString();
-                        txtDAC1.Text = arrFlt.strDAC.Trim().ToString();
+                        txtYY1.Text = arrFlt.strYY.Trim();
+                        txtFLT1.Text = arrFlt.strFLT.Trim();
+                        txtCLS1.Text = arrFlt.strCLS.Trim();
+                        txtDATE1.Text = arrFlt.strDATE.Trim();
+                        txtOAC1.Text = arrFlt.strOAC.Trim();
+                        txtDAC1.Text = arrFlt.strDAC.Trim();
 
                         // Checking the box fires CheckedChanged, which enables the row. The lines
                         // after it disable the row again so that retrieved values stay read-only.
@@ -811,12 +811,12 @@ namespace Marine_Script_Proj
                         {
                             arrFlt = new ArrFltDetails();
                             arrFlt = (ArrFltDetails)(Module1.objArrFltMain[1]);
-                            txtYY2.Text = arrFlt.strYY.Trim().ToString();
-                            txtFLT2.Text = arrFlt.strFLT.Trim().ToString();
-                            txtCLS2.Text = arrFlt.strCLS.Trim().ToString();
-                            txtDATE2.Text = arrFlt.strDATE.Trim().ToString();
-                            txtOAC2.Text = arrFlt.strOAC.Trim().ToString();
-                            txtDAC2.Text = arrFlt.strDAC.Trim().ToString();
+                            txtYY2.Text = arrFlt.strYY.Trim();
+                            txtFLT2.Text = arrFlt.strFLT.Trim();
+                            txtCLS2.Text = arrFlt.strCLS.Trim();
+                            txtDATE2.Text = arrFlt.strDATE.Trim();
+                            txtOAC2.Text = arrFlt.strOAC.Trim();
+                            txtDAC2.Text = arrFlt.strDAC.Trim();
 
                             chkFlight2.Checked = true;
                             txtYY2.Enabled = false;
@@ -830,12 +830,12 @@ namespace Marine_Script_Proj
                             {
                                 arrFlt = new ArrFltDetails();
                                 arrFlt = (ArrFltDetails)(Module1.objArrFltMain[2]);
-                                txtYY3.Text = arrFlt.strYY.Trim().ToString();
-                                txtFLT3.Text = arrFlt.strFLT.Trim().ToString();
-                                txtCLS3.Text = arrFlt.strCLS.Trim().ToString();
-                                txtDATE3.Text = arrFlt.strDATE.Trim().ToString();
-                                txtOAC3.Text = arrFlt.strOAC.Trim().ToString();
-                                txtDAC3.Text = arrFlt.strDAC.Trim().ToString();
+                                txtYY3.Text = arrFlt.strYY.Trim();
+                                txtFLT3.Text = arrFlt.strFLT.Trim();
+                                txtCLS3.Text = arrFlt.strCLS.Trim();
+                                txtDATE3.Text = arrFlt.strDATE.Trim();
+                                txtOAC3.Text = arrFlt.strOAC.Trim();
+                                txtDAC3.Text = arrFlt.strDAC.Trim();
 
                                 chkFlight3.Checked = true;
                                 txtYY3.Enabled = false;
@@ -849,12 +849,12 @@ namespace Marine_Script_Proj
 
                                     arrFlt = new ArrFltDetails();
                                     arrFlt = (ArrFltDetails)(Module1.objArrFltMain[3]);
-                                    txtYY4.Text = arrFlt.strYY.Trim().ToString();
-                                    txtFLT4.Text = arrFlt.strFLT.Trim().ToString();
-                                    txtCLS4.Text = arrFlt.strCLS.Trim().ToString();
-                                    txtDATE4.Text = arrFlt.strDATE.Trim().ToString();
-                                    txtOAC4.Text = arrFlt.strOAC.Trim().ToString();
-                                    txtDAC4.Text = arrFlt.strDAC.Trim().ToString();
+                                    txtYY4.Text = arrFlt.strYY.Trim();
+                                    txtFLT4.Text = arrFlt.strFLT.Trim();
+                                    txtCLS4.Text = arrFlt.strCLS.Trim();
+                                    txtDATE4.Text = arrFlt.strDATE.Trim();
+                                    txtOAC4.Text = arrFlt.strOAC.Trim();
+                                    txtDAC4.Text = arrFlt.strDAC.Trim();
 
                                     chkFlight4.Checked = true;
                                     txtYY4.Enabled = false;
@@ -1393,7 +1393,7 @@ namespace Marine_Script_Proj
                          break;
                  }
 
-                 strMonthName = (strDate.Substring(6, 2)).ToString() + strMonthName;
+                 strMonthName = strDate.Substring(6, 2) + strMonthName;
                  return strMonthName;
              }
              catch (Exception ex)
@@ -1526,18 +1526,18 @@ namespace Marine_Script_Proj
                              arrFltDetails = (ArrFltDetails)(Module1.objArrFltMain[intCountArrFltMain]);
                              // Entries with an empty carrier are the blank padding or unchecked
                              // rows, and they are skipped.
-                             if (arrFltDetails.strYY.Trim().ToString() != "")
+                             if (arrFltDetails.strYY.Trim() != "")
                              {
                                  // Fields are concatenated with no separators, after a leading
                                  // "0". For example, carrier AB, flight 123, class Y, date 15MAR,
                                  // AAA to BBB, with two passengers, gives "0AB123Y15MARAAABBBNN2".
                                  strCommand = "0" +
-                                              arrFltDetails.strYY.Trim().ToString() +
-                                              arrFltDetails.strFLT.Trim().ToString() +
-                                              arrFltDetails.strCLS.Trim().ToString() +
-                                              arrFltDetails.strDATE.Trim().ToString() +
-                                              arrFltDetails.strOAC.Trim().ToString() +
-                                              arrFltDetails.strDAC.Trim().ToString() + "NN" + Module1.intPaxCount;
+                                              arrFltDetails.strYY.Trim() +
+                                              arrFltDetails.strFLT.Trim() +
+                                              arrFltDetails.strCLS.Trim() +
+                                              arrFltDetails.strDATE.Trim() +
+                                              arrFltDetails.strOAC.Trim() +
+                                              arrFltDetails.strDAC.Trim() + "NN" + Module1.intPaxCount;
 
                                  string[] sendCommand = new string[1];
                                  sendCommand[0] = strCommand;
@@ -1551,10 +1551,10 @@ namespace Marine_Script_Proj
                                  // passed separately from the full command.
                                  // ConfirmationErrorMsgPart inspects the terminal reply and
                                  // updates blnSuccess, which is checked on the next line.
-                                 objcommon.ConfirmationErrorMsgPart("frmFlightSegmentInf", strBuffer, arrFltDetails.strYY.Trim().ToString() +
-                                             arrFltDetails.strFLT.Trim().ToString() + arrFltDetails.strCLS.Trim().ToString() +
-                                             arrFltDetails.strDATE.Trim().ToString() + arrFltDetails.strOAC.Trim().ToString() +
-                                             arrFltDetails.strDAC.Trim().ToString(), strCommand);
+                                 objcommon.ConfirmationErrorMsgPart("frmFlightSegmentInf", strBuffer, arrFltDetails.strYY.Trim() +
+                                             arrFltDetails.strFLT.Trim() + arrFltDetails.strCLS.Trim() +
+                                             arrFltDetails.strDATE.Trim() + arrFltDetails.strOAC.Trim() +
+                                             arrFltDetails.strDAC.Trim(), strCommand);
 
                                  if (!Module1.blnSuccess)
                                  {

@@ -1123,7 +1123,7 @@ namespace Marine_Script_Proj
 
                     // Name entry format is "N." + surname + "/" + first name. For example, surname
                     // SMITH and first name JOHN give "N.SMITH/JOHN".
-                    strCommand = "N." + arrPaxDetails.strSADSurName.Trim().ToString() + "/" + arrPaxDetails.strSADFirstName.Trim().ToString();
+                    strCommand = "N." + arrPaxDetails.strSADSurName.Trim() + "/" + arrPaxDetails.strSADFirstName.Trim();
                     commandsText = new string[] { strCommand };
                     strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                     // The reply to each entry is passed to ConfirmationErrorMsgPart together with
@@ -1144,12 +1144,12 @@ namespace Marine_Script_Proj
                         // Only the surname is tested. Empty slots for unticked rows are skipped
                         // here, and validation has already made sure that ticked rows have both
                         // parts.
-                        if (arrPaxDetails.strSADSurName.Trim().ToString() != "")
+                        if (arrPaxDetails.strSADSurName.Trim() != "")
                         {
                             // Counts up from whatever Module1.intPaxCount already holds, without a
                             // reset here. With rows 1 and 3 ticked it rises by 2.
                             Module1.intPaxCount = Module1.intPaxCount + 1;
-                            strCommand = "N." + arrPaxDetails.strSADSurName.Trim().ToString() + "/" + arrPaxDetails.strSADFirstName.Trim().ToString();
+                            strCommand = "N." + arrPaxDetails.strSADSurName.Trim() + "/" + arrPaxDetails.strSADFirstName.Trim();
                             commandsText = new string[] { strCommand };
                             strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                             objcommon.ConfirmationErrorMsgPart("frmMulPassengerInformation", strBuffer, "", strCommand);
@@ -1165,11 +1165,11 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess)
                 {
-                    if (Module1.arrCommonFeatures.strVessel.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strVessel.Trim() != "")
                     {
                         // Vessel and sea contact both use the same "SI.YY*" prefix, with the
                         // vessel sent first. For example, vessel text ABC gives "SI.YY*ABC".
-                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strVessel.Trim().ToString();
+                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strVessel.Trim();
                         commandsText = new string[] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                         objcommon.ConfirmationErrorMsgPart("frmMulPassengerInformation", strBuffer, "", strCommand);
@@ -1179,7 +1179,7 @@ namespace Marine_Script_Proj
                 {
                     if (Module1.arrCommonFeatures.strSeaContact.ToString() != "")
                     {
-                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strSeaContact.Trim().ToString();
+                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strSeaContact.Trim();
                         commandsText = new string[] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                         objcommon.ConfirmationErrorMsgPart("frmMulPassengerInformation", strBuffer, "", strCommand);
@@ -1187,9 +1187,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess)
                 {
-                    if (Module1.arrCommonFeatures.strEmail1.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strEmail1.Trim() != "")
                     {
-                        strEmail1 = Module1.arrCommonFeatures.strEmail1.Trim().ToString();
+                        strEmail1 = Module1.arrCommonFeatures.strEmail1.Trim();
                         strEmail1 = strEmail1.Replace("_", "--");
                         strCommand = "MT." + strEmail1;
                         commandsText = new string[] { strCommand };
@@ -1199,9 +1199,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess)
                 {
-                    if (Module1.arrCommonFeatures.strEmail2.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strEmail2.Trim() != "")
                     {
-                        strEmail2 = Module1.arrCommonFeatures.strEmail2.Trim().ToString();
+                        strEmail2 = Module1.arrCommonFeatures.strEmail2.Trim();
                         strEmail2 = strEmail2.Replace("_", "--");
                         strCommand = "MT." + strEmail2;
                         commandsText = new string[] { strCommand };
@@ -1211,11 +1211,11 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess)
                 {
-                    if (Module1.arrRemarksDetails.strMADRemark1.Trim().ToString() != "")
+                    if (Module1.arrRemarksDetails.strMADRemark1.Trim() != "")
                     {
                         // Each non-empty remark becomes its own "NP." entry, with remark 1 always
                         // sent before remark 2.
-                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark1.Trim().ToString();
+                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark1.Trim();
                         commandsText = new string[] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                         objcommon.ConfirmationErrorMsgPart("frmMulPassengerInformation", strBuffer, "", strCommand);
@@ -1223,9 +1223,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess)
                 {
-                    if (Module1.arrRemarksDetails.strMADRemark2.Trim().ToString() != "")
+                    if (Module1.arrRemarksDetails.strMADRemark2.Trim() != "")
                     {
-                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark2.Trim().ToString();
+                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark2.Trim();
                         commandsText = new string[] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmMulPassengerInformation", commandsText);
                         objcommon.ConfirmationErrorMsgPart("frmMulPassengerInformation", strBuffer, "", strCommand);

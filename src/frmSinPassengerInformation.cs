@@ -353,7 +353,7 @@ namespace Marine_Script_Proj
                     // Only the first stored traveller is sent when a single passenger was chosen,
                     // and the passenger count is forced to 1 rather than incremented. The command
                     // has the form "N.<surname>/<first name>", for example "N.SMITH/JOHN".
-                    strCommand = "N." + arrPaxDetails.strSADSurName.Trim().ToString() + "/" + arrPaxDetails.strSADFirstName.Trim().ToString();
+                    strCommand = "N." + arrPaxDetails.strSADSurName.Trim() + "/" + arrPaxDetails.strSADFirstName.Trim();
                     strChunkArray = new string[1] { strCommand };
                     strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                     objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
@@ -367,10 +367,10 @@ namespace Marine_Script_Proj
                     {
                         arrPaxDetails = new ArrPaxDetails();
                         arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[intCnt];
-                        if (arrPaxDetails.strSADSurName.Trim().ToString() != "")
+                        if (arrPaxDetails.strSADSurName.Trim() != "")
                         {
                             Module1.intPaxCount++;
-                            strCommand = "N." + arrPaxDetails.strSADSurName.Trim().ToString() + "/" + arrPaxDetails.strSADFirstName.Trim().ToString();
+                            strCommand = "N." + arrPaxDetails.strSADSurName.Trim() + "/" + arrPaxDetails.strSADFirstName.Trim();
                             strChunkArray = new string[1] { strCommand };
                             strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                             objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
@@ -386,9 +386,9 @@ namespace Marine_Script_Proj
                 // vessel, sea contact, e-mail 1, e-mail 2, remark 1, remark 2, then "*R".
                 if (Module1.blnSuccess == true)
                 {
-                    if (Module1.arrCommonFeatures.strVessel.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strVessel.Trim() != "")
                     {
-                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strVessel.Trim().ToString();
+                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strVessel.Trim();
                         strChunkArray = new string[1] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                         objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
@@ -401,7 +401,7 @@ namespace Marine_Script_Proj
                     // however, always trim the value before saving it.
                     if (Module1.arrCommonFeatures.strSeaContact.ToString() != "")
                     {
-                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strSeaContact.Trim().ToString();
+                        strCommand = "SI.YY*" + Module1.arrCommonFeatures.strSeaContact.Trim();
                         strChunkArray = new string[1] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                         objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
@@ -409,9 +409,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess == true)
                 {
-                    if (Module1.arrCommonFeatures.strEmail1.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strEmail1.Trim() != "")
                     {
-                        string strEmail1 = Module1.arrCommonFeatures.strEmail1.Trim().ToString();
+                        string strEmail1 = Module1.arrCommonFeatures.strEmail1.Trim();
                         strEmail1 = strEmail1.Replace("_", "--");
                         strCommand = "MT." + strEmail1;
                         strChunkArray = new string[1] { strCommand };
@@ -421,9 +421,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess == true)
                 {
-                    if (Module1.arrCommonFeatures.strEmail2.Trim().ToString() != "")
+                    if (Module1.arrCommonFeatures.strEmail2.Trim() != "")
                     {
-                        string strEmail2 = Module1.arrCommonFeatures.strEmail2.Trim().ToString();
+                        string strEmail2 = Module1.arrCommonFeatures.strEmail2.Trim();
                         strEmail2 = strEmail2.Replace("_", "--");
                         strCommand = "MT." + strEmail2;
                         strChunkArray = new string[1] { strCommand };
@@ -433,9 +433,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess == true)
                 {
-                    if (Module1.arrRemarksDetails.strMADRemark1.Trim().ToString() != "")
+                    if (Module1.arrRemarksDetails.strMADRemark1.Trim() != "")
                     {
-                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark1.Trim().ToString();
+                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark1.Trim();
                         strChunkArray = new string[1] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                         objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
@@ -443,9 +443,9 @@ namespace Marine_Script_Proj
                 }
                 if (Module1.blnSuccess == true)
                 {
-                    if (Module1.arrRemarksDetails.strMADRemark2.Trim().ToString() != "")
+                    if (Module1.arrRemarksDetails.strMADRemark2.Trim() != "")
                     {
-                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark2.Trim().ToString();
+                        strCommand = "NP." + Module1.arrRemarksDetails.strMADRemark2.Trim();
                         strChunkArray = new string[1] { strCommand };
                         strBuffer = objcommon.ExecuteCommand("frmSinPassengerInformation", strChunkArray);
                         objcommon.ConfirmationErrorMsgPart("frmSinPassengerInformation", strBuffer, "", strCommand);
