@@ -480,10 +480,8 @@ namespace Marine_Script_Proj
         {
             try
             {
-                arrAgtInfo = new ArrAgtInfo();
-                // Takes the record that the Load handler inserted at index 0. The ArrAgtInfo
-                // created on the line before is discarded, and the record is edited through this
-                // variable rather than being put back into the list.
+                // Takes the record that the Load handler inserted at index 0. The record is edited
+                // through this variable rather than being put back into the list.
                 arrAgtInfo = (ArrAgtInfo)Module1.objArrAgentDetails[0];
 
                 arrAgtInfo.strCity = txtCity.Text.Trim();
@@ -509,7 +507,6 @@ namespace Marine_Script_Proj
                 // never sets the flag to true itself.
                 if (Module1.blnSuccess)
                 {
-                    arrAgtInfo = new ArrAgtInfo();
                     arrAgtInfo = (ArrAgtInfo)Module1.objArrAgentDetails[0];
 
                     // Sends the agent's contact line as the first terminal command, assembled as

@@ -245,9 +245,6 @@ namespace Marine_Script_Proj
         {
             try
             {
-                arrAgtInfo = new ArrAgtInfo();
-                // The new instance made on the line above is replaced immediately by the stored
-                // first entry.
                 arrAgtInfo = (ArrAgtInfo)Module1.objArrAgentDetails[0];
 
                 string strCategory = null;

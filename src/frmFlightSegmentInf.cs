@@ -696,8 +696,7 @@ namespace Marine_Script_Proj
 
                     // Works on a shallow copy. Entries moved into objArrFltMain are removed from
                     // the copy, so none is added twice by the passes below.
-                    ArrayList objArrTemp = new ArrayList();
-                    objArrTemp = (ArrayList)(Module1.objArrFltDetails.Clone());
+                    ArrayList objArrTemp = (ArrayList)(Module1.objArrFltDetails.Clone());
                     int intFltCount=objArrTemp.Count;
                     bool blnUpdated = false;
                     int intRemovingIndex = 0;
@@ -710,17 +709,14 @@ namespace Marine_Script_Proj
                     {
                         intRemovingIndex = 0;
                         blnUpdated = false;
-                        arrFltOuter = new ArrFltDetails();
                         arrFltOuter = (ArrFltDetails)(Module1.objArrFltDetails[intCount]);
                         for (intCountTmpSeg = 0; intCountTmpSeg < intFltCount; intCountTmpSeg++)
                         {
-                            arrFltInner = new ArrFltDetails();
                             arrFltInner=(ArrFltDetails)(objArrTemp[intCountTmpSeg]);
                             // arrFltOuter is reassigned on a match, so later comparisons in this
                             // scan are made against the smaller SegNum just found.
                             if (Convert.ToInt32(arrFltOuter.strSegNo) > Convert.ToInt32(arrFltInner.strSegNo))
                             {
-                                arrFltTemp = new ArrFltDetails();
                                 arrFltTemp = (ArrFltDetails)(objArrTemp[intCountTmpSeg]);
                                 arrFltOuter=(ArrFltDetails)(objArrTemp[intCountTmpSeg]);
                                 intRemovingIndex = intCountTmpSeg;
@@ -739,7 +735,6 @@ namespace Marine_Script_Proj
                         {
                             for (int j = 0; j < intFltCount; j++)
                             {
-                                arrFlt = new ArrFltDetails();
                                 arrFlt = (ArrFltDetails)(objArrTemp[j]);
                                 if (Convert.ToInt32(arrFltOuter.strSegNo) == Convert.ToInt32(arrFlt.strSegNo))
                                 {
@@ -788,7 +783,6 @@ namespace Marine_Script_Proj
                     if (intTotalSegment >= 1)
                     {
 
-                        arrFlt = new ArrFltDetails();
                         arrFlt = (ArrFltDetails)(Module1.objArrFltMain[0]);
                         txtYY1.Text = arrFlt.strYY.Trim();
                         txtFLT1.Text = arrFlt.strFLT.Trim();
@@ -809,7 +803,6 @@ namespace Marine_Script_Proj
 
                         if (intTotalSegment >= 2)
                         {
-                            arrFlt = new ArrFltDetails();
                             arrFlt = (ArrFltDetails)(Module1.objArrFltMain[1]);
                             txtYY2.Text = arrFlt.strYY.Trim();
                             txtFLT2.Text = arrFlt.strFLT.Trim();
@@ -828,7 +821,6 @@ namespace Marine_Script_Proj
 
                             if (intTotalSegment >= 3)
                             {
-                                arrFlt = new ArrFltDetails();
                                 arrFlt = (ArrFltDetails)(Module1.objArrFltMain[2]);
                                 txtYY3.Text = arrFlt.strYY.Trim();
                                 txtFLT3.Text = arrFlt.strFLT.Trim();
@@ -847,7 +839,6 @@ namespace Marine_Script_Proj
                                 if (intTotalSegment >= 4)
                                 {
 
-                                    arrFlt = new ArrFltDetails();
                                     arrFlt = (ArrFltDetails)(Module1.objArrFltMain[3]);
                                     txtYY4.Text = arrFlt.strYY.Trim();
                                     txtFLT4.Text = arrFlt.strFLT.Trim();
@@ -1413,7 +1404,6 @@ namespace Marine_Script_Proj
              // Counts only checked rows. With rows 1 and 3 checked under manual selection, they
              // get SegNo "1" and "2".
              int intTotRunningSeg = 0;
-             arrFlt = new ArrFltDetails();
              try
              {
                  // The index matches the row number, regardless of which rows are checked.
@@ -1522,7 +1512,6 @@ namespace Marine_Script_Proj
                      {
                          for (intCountArrFltMain = 0; intCountArrFltMain < Module1.objArrFltMain.Count; intCountArrFltMain++)
                          {
-                             arrFltDetails = new ArrFltDetails();
                              arrFltDetails = (ArrFltDetails)(Module1.objArrFltMain[intCountArrFltMain]);
                              // Entries with an empty carrier are the blank padding or unchecked
                              // rows, and they are skipped.

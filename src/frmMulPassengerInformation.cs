@@ -37,7 +37,7 @@ namespace Marine_Script_Proj
                 {
                     if (!Module1.blnManualSelection)
                     {
-                        ArrPaxDetails arrPaxDetails = new ArrPaxDetails();
+                        ArrPaxDetails arrPaxDetails;
                         txtVessel.Text = Module1.arrCommonFeatures.strVessel;
                         txtSeaContact.Text = Module1.arrCommonFeatures.strSeaContact;
                         txtEmail1.Text = Module1.arrCommonFeatures.strEmail1;
@@ -723,9 +723,7 @@ namespace Marine_Script_Proj
 
                 // Read after the save has run. SaveMulPassengerDetails catches its own exceptions
                 // and clears this flag on a throw, so a half-saved list never moves on.
-                Boolean blnSuccess = Module1.blnSuccess;
-
-                if (blnSuccess)
+                if (Module1.blnSuccess)
                 {
                     // The form is hidden, not closed, and ShowDialog blocks here until the flight
                     // segment screen closes.
@@ -757,10 +755,7 @@ namespace Marine_Script_Proj
             // names, so its slot stays in place.
             try
             {
-                // This new instance is replaced on the next line by the entry read from the list.
-                ArrPaxDetails arrPaxDetails = new ArrPaxDetails();
-
-                arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[0];
+                ArrPaxDetails arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[0];
                 if (chk1.Checked)
                 {
                     arrPaxDetails.strSADSurName = txtSurName1.Text.Trim();
@@ -1118,7 +1113,6 @@ namespace Marine_Script_Proj
                     // Single-passenger mode resets the count to 1 and sends only index 0. The
                     // other entries in the list are not sent.
                     Module1.intPaxCount = 1;
-                    arrPaxDetails = new ArrPaxDetails();
                     arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[0];
 
                     // Name entry format is "N." + surname + "/" + first name. For example, surname
@@ -1139,7 +1133,6 @@ namespace Marine_Script_Proj
                     // trimmed surname is non-empty.
                     for (i = 0; i < Module1.objArrPaxDetails.Count; i++)
                     {
-                        arrPaxDetails = new ArrPaxDetails();
                         arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[i];
                         // Only the surname is tested. Empty slots for unticked rows are skipped
                         // here, and validation has already made sure that ticked rows have both

@@ -28,9 +28,7 @@ namespace Marine_Script_Proj
                 {
                     if (Module1.blnManualSelection == false)
                     {
-                        arrPax = new ArrPaxDetails();
-                        // The object created on the previous line is replaced straight away by the
-                        // first shared passenger entry, which must already exist.
+                        // The first shared passenger entry must already exist.
                         arrPax = (ArrPaxDetails)Module1.objArrPaxDetails[0];
                         txtSurName.Text = arrPax.strSADSurName;
                         txtFirstName.Text = arrPax.strSADFirstName;
@@ -235,11 +233,9 @@ namespace Marine_Script_Proj
         /// </summary>
         public void storeAllUpdatedFormEntrySin()
         {
-            arrPax = new ArrPaxDetails();
             try
             {
-                // The fresh object from the line above is discarded, and the first shared entry is
-                // updated in place instead.
+                // The first shared entry is updated in place.
                 arrPax = (ArrPaxDetails)Module1.objArrPaxDetails[0];
                 arrPax.strSADSurName = txtSurName.Text.Trim();
                 arrPax.strSADFirstName = txtFirstName.Text.Trim();
@@ -348,7 +344,6 @@ namespace Marine_Script_Proj
                 if (Module1.blnPassSelection == true)
                 {
                     Module1.intPaxCount = 1;
-                    arrPaxDetails = new ArrPaxDetails();
                     arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[0];
                     // Only the first stored traveller is sent when a single passenger was chosen,
                     // and the passenger count is forced to 1 rather than incremented. The command
@@ -365,7 +360,6 @@ namespace Marine_Script_Proj
                     // rejects.
                     for (intCnt = 0; intCnt < Module1.objArrPaxDetails.Count; intCnt++)
                     {
-                        arrPaxDetails = new ArrPaxDetails();
                         arrPaxDetails = (ArrPaxDetails)Module1.objArrPaxDetails[intCnt];
                         if (arrPaxDetails.strSADSurName.Trim() != "")
                         {
